@@ -19,6 +19,7 @@ namespace WordHost {
 
     public Program() {
       Text = "Word";
+      Width = 640;
       var ribbon = new ToolStrip();
       Controls.Add(ribbon);
       if (!Equals(Registry.GetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Office\Word\Addins\EasyBrandDemo.AddinModule", "LoadBehavior", null), 3)) return;
