@@ -1,6 +1,5 @@
 namespace EasyBrandDemo.Tests {
   using AddinExpress.MSO;
-  using Microsoft.Office.Interop.Word;
   using Microsoft.Win32;
   using System;
   using System.IO;
@@ -12,6 +11,7 @@ namespace EasyBrandDemo.Tests {
   public class AddinModuleTests {
     const string WordAddin = @"HKEY_CURRENT_USER\Software\Microsoft\Office\Word\Addins\EasyBrandDemo.AddinModule";
     static readonly string Offered = Path.GetTempFileName();
+    static ADXRibbonTab[] tabs;
 
     static AddinModuleTests() {
       var args = new[] { Offered };
@@ -19,7 +19,7 @@ namespace EasyBrandDemo.Tests {
       SpinWait.SpinUntil(() => { try { return new TcpClient("localhost", 1225).Connected; } catch (SocketException) { return false; } });
     }
 
-    class Word : _Application { }
+    class Word : Microsoft.Office.Interop.Word._Application { }
 
     static string Answer(DialogResult answer, Action action) {
       var captions = "";
@@ -38,7 +38,7 @@ namespace EasyBrandDemo.Tests {
     }
 
     static string LoadRibbon(DialogResult answer) {
-      return Answer(answer, () => new AddinModule().GetCustomUI(ADXRibbons.adxrbWord));
+      return Answer(answer, () => tabs = new AddinModule().GetCustomUI(ADXRibbons.adxrbWord));
     }
 
     [Fact]
@@ -60,7 +60,8 @@ namespace EasyBrandDemo.Tests {
     [Fact]
     public void RibbonButtonClickDisplaysClickMe() {
       File.Delete(Offered);
-      var tab = Assert.Single(new AddinModule().GetCustomUI(ADXRibbons.adxrbWord));
+      Assert.Empty(LoadRibbon(DialogResult.No));
+      var tab = Assert.Single(tabs);
       Assert.Equal("EasyBrandDemo", tab.Caption);
       var button = (ADXRibbonButton)tab.Controls[0].Controls[0].Controls[0];
       Assert.Equal("Hi, Click Me!", button.Caption);
