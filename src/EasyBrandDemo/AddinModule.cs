@@ -22,7 +22,9 @@ namespace EasyBrandDemo {
           HttpClient client = new HttpClient();
           client.BaseAddress = new Uri("http://localhost:1225/");
 
-          var response = client.GetAsync("api/Version").Result;
+          HttpResponseMessage response;
+          try { response = client.GetAsync("api/Version").Result; }
+          catch (AggregateException) { return; }
           if (response.IsSuccessStatusCode) {
               var productString = response.Content.ReadAsStringAsync().Result;
 

@@ -13,12 +13,6 @@ namespace EasyBrandDemo.Tests {
     static readonly string Offered = Path.GetTempFileName();
     static ADXRibbonTab[] tabs;
 
-    static AddinModuleTests() {
-      var args = new[] { Offered };
-      new Thread(() => UpdateServer.Program.Main(args)) { IsBackground = true }.Start();
-      SpinWait.SpinUntil(() => { try { return new TcpClient("localhost", 1225).Connected; } catch (SocketException) { return false; } });
-    }
-
     class Word : Microsoft.Office.Interop.Word._Application { }
 
     static string Answer(DialogResult answer, Action action) {
@@ -59,7 +53,6 @@ namespace EasyBrandDemo.Tests {
 
     [Fact]
     public void RibbonButtonClickDisplaysClickMe() {
-      File.Delete(Offered);
       Assert.Empty(LoadRibbon(DialogResult.No));
       var tab = Assert.Single(tabs);
       Assert.Equal("EasyBrandDemo", tab.Caption);
@@ -70,6 +63,9 @@ namespace EasyBrandDemo.Tests {
 
     [Fact]
     public void UpdateCheckDownloadsOfferedFileOnYes() {
+      Assert.Empty(LoadRibbon(DialogResult.Yes));
+      new Thread(() => UpdateServer.Program.Main(new[] { Offered })) { IsBackground = true }.Start();
+      SpinWait.SpinUntil(() => { try { return new TcpClient("localhost", 1225).Connected; } catch (SocketException) { return false; } });
       var installed = Directory.CreateDirectory(Offered + "d").FullName + "/";
       using (var key = Registry.LocalMachine.CreateSubKey(@"Software\Policies\Dradero\EasyBrandDemo")) {
         key.SetValue("InstalledLocation", installed);
