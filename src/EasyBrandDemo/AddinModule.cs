@@ -34,9 +34,8 @@ namespace EasyBrandDemo {
                         MessageBoxButtons.YesNo);
                   if (dialogResult == DialogResult.Yes)
                   {
-                      string InstalledLocation = string.Empty;
                       RegistryKey SoftwareDraderoEasyBrand = Registry.LocalMachine.OpenSubKey(@"Software\Policies\Dradero\EasyBrandDemo\", RegistryKeyPermissionCheck.ReadSubTree);
-                      InstalledLocation = SoftwareDraderoEasyBrand.GetValue("InstalledLocation").ToString();
+                      string InstalledLocation = SoftwareDraderoEasyBrand.GetValue("InstalledLocation").ToString();
 
 
                       var test1 = productString.Replace("\"", "");
@@ -45,7 +44,7 @@ namespace EasyBrandDemo {
                       {
                           CustomInstaller.Downloader.DownloadFiles(test1, filePathToWriteFile);
                       }
-                      catch (Exception ex)
+                      catch (Exception)
                       {
                           MessageBox.Show("You do not have rights to update files. \n Contact your Administrator", "Alert", MessageBoxButtons.OKCancel);
                       }
