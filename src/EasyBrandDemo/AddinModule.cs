@@ -18,7 +18,7 @@ namespace EasyBrandDemo {
       InitializeComponent();
 
       
-        OnRibbonBeforeLoad += (a, b) => {
+        OnRibbonBeforeLoad += (sender, e) => {
           HttpClient client = new HttpClient();
           client.BaseAddress = new Uri("http://localhost:1225/");
 
@@ -38,11 +38,11 @@ namespace EasyBrandDemo {
                       string InstalledLocation = SoftwareDraderoEasyBrand.GetValue("InstalledLocation").ToString();
 
 
-                      var test1 = productString.Replace("\"", "");
+                      var fileUrl = productString.Replace("\"", "");
                       var filePathToWriteFile = InstalledLocation + "VisualApperanceDemo.dll";
                       try
                       {
-                          CustomInstaller.Downloader.DownloadFiles(test1, filePathToWriteFile);
+                          CustomInstaller.Downloader.DownloadFiles(fileUrl, filePathToWriteFile);
                       }
                       catch (Exception)
                       {
