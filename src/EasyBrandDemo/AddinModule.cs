@@ -74,7 +74,7 @@ namespace EasyBrandDemo {
       base.UninstallControls();
     }
 
-    public static AddinModule CurrentInstance {
+    public static new AddinModule CurrentInstance {
       get { return ADXAddinModule.CurrentInstance as AddinModule; } }
 
     public Microsoft.Office.Interop.Word._Application WordApp {
